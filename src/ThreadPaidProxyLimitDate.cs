@@ -1,0 +1,146 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace FennoZa
+{
+    class ThreadPaidProxyLimitDate
+    {
+        MainForm form;
+
+        public ThreadPaidProxyLimitDate(MainForm form)
+        {
+            this.form = form;
+
+            System.Threading.Thread getLimitDate = new System.Threading.Thread(getLimitDateThread);
+            getLimitDate.Name = "ThreadPaidProxyLimitDate";
+            getLimitDate.IsBackground = true;
+            getLimitDate.Start();
+        }
+
+        private void getLimitDateThread()
+        {
+            string url = config.admin_url + "proxy/api_contract_proxy.php?" +
+                "id=" + config.web_id
+                + "&auth_flag=" + config.auth_key
+                + "&remote_ip=" + config.remote_ip
+                + "&rnd=" + functions.getRnd();
+
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+
+            try
+            {
+                using (HttpWebResponse resp = req.GetResponse() as System.Net.HttpWebResponse)
+                {
+                    if (req.HaveResponse == true && resp != null)
+                    {
+                        using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
+                        {
+                            string resultVal = sr.ReadLine();
+
+                            if (resultVal.Equals("TRUE"))
+                            {
+                                while (sr.Peek() >= 0)
+                                {
+                                    resultVal = sr.ReadLine();
+                                    string[] arr_tmp = resultVal.Split('#');
+
+                                    if (arr_tmp[0].Equals("PAID"))
+                                    {
+                                        if (arr_tmp[2].Equals("0"))
+                                        {
+                                            // 기간만료
+                                            form.expiry_date = 0;
+                                        }
+                                        else if (arr_tmp[2].Equals("1"))
+                                        {
+                                            // 정상
+                                            form.expiry_date = 1;
+                                        }
+                                        else if (arr_tmp[2].Equals("2"))
+                                        {
+                                            // 결제전
+                                            form.expiry_date = 2;
+                                        }
+                                    }
+
+                                    LimitDisplay(arr_tmp);
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show("만료일 접속 : FALSE");
+                            }
+
+                            sr.Close();
+                            resp.Close();
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("서버와 통신이 원활하지 않습니다.(만료일)");
+                    }
+                }
+            }
+            catch (WebException ex)
+            {
+                if (ex.Response != null)
+                {
+                    using (HttpWebResponse errorResponse = (HttpWebResponse)ex.Response)
+                    {
+                        using (StreamReader sr = new StreamReader(errorResponse.GetResponseStream()))
+                        {
+                            Console.WriteLine(sr.ReadToEnd() + "(만료일)");
+                        }
+                    }
+                }
+                else
+                    MessageBox.Show("서버접근 실패... 인터넷이 되는지 확인바랍니다.(만료일)");
+            }
+        }
+
+        private void LimitDisplay(params string[] arr_tmp)
+        {
+            if (form.limit_label.InvokeRequired)
+            {
+                SetLimitCallback d = new SetLimitCallback(LimitDisplay);
+                form.Invoke(d, new object[] { arr_tmp });
+            }
+            else
+            {
+                //결제가능
+                if (arr_tmp[2].Equals("1"))
+                {
+                    form.limit_label.ForeColor = Color.FromArgb(49, 119, 210);
+                    form.limit_label.Text = "만료일 : " + arr_tmp[1];
+                    form.proxy_listView.BackColor = System.Drawing.Color.White;
+                    form.ForeColor = Color.FromArgb(255, 255, 255);
+                }
+                else
+                {
+                    form.limit_label.Font = new Font("굴림", 8, FontStyle.Bold, GraphicsUnit.Point, ((byte)(129)));
+                    form.limit_label.ForeColor = Color.FromArgb(255, 89, 7);
+  
+                    if ((arr_tmp[2].Equals("0")))
+                    {
+                        //만료
+                        form.limit_label.Text = "만료일:" + arr_tmp[1];
+                    }
+                    else
+                    {
+                        //결제전
+                        form.limit_label.Text = "결제후 사용가능합니다.";
+                    }
+
+                    form.proxy_listView.BackColor = System.Drawing.Color.Silver;
+                    form.Info_label.ForeColor = Color.FromArgb(255, 0, 0);
+                }
+            }
+        }        
+
+        private delegate void SetLimitCallback(params string[] arr);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace FennoZa
+{
+    class config
+    {
+        public static string admin_url = "http://agent.proxyservice.example/client/";
+        public static string user_url = "http://www.proxyservice.example/";
+        public static int timerUserInfoChekInteval = 300000;
+        public static int timerBannerInteval = 7200000;  //2시간
+        public static string PC_name = System.Environment.MachineName;      
+        public static string web_id;
+        public static string remote_ip;
+        public static string auth_key;
+        public static string connected_ip = null;
+        public static string warning_txt;
+        public static string FileVersion;        
+        public static DateTime dtEnd;
+    }
+}
