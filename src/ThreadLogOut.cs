@@ -71,7 +71,7 @@ namespace FennoZa
 
         private void LogOutOK(string text)
         {
-            if (form.InvokeRequired)
+            if (form.InvokeRequired && form.IsHandleCreated)
             {
                 SetFormCallback d = new SetFormCallback(LogOutOK);
                 form.BeginInvoke(d, new object[] { text });

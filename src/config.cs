@@ -4,6 +4,7 @@ namespace FennoZa
 {
     class config
     {
+        public static string program_title = "FennoZa";
         public static string admin_url = "http://agent.proxyservice.example/client/";
         public static string user_url = "http://www.proxyservice.example/";
         public static int timerUserInfoChekInteval = 300000;
