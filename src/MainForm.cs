@@ -344,7 +344,7 @@ namespace FennoZa
             if (list.InvokeRequired)
             {
                 SetProxyCallback d = new SetProxyCallback(DisplayProxyIPaddrList);
-                this.Invoke(d, new object[] { type, ip_list });
+                list.Invoke(d, new object[] { type, ip_list });
                 return;
             }
 

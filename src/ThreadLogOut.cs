@@ -71,10 +71,12 @@ namespace FennoZa
 
         private void LogOutOK(string text)
         {
-            if (form.InvokeRequired && form.IsHandleCreated)
+            if (form.InvokeRequired)
             {
                 SetFormCallback d = new SetFormCallback(LogOutOK);
-                form.BeginInvoke(d, new object[] { text });
+                // The second sign-out, from FormClosed, may find the window gone already.
+                try { form.BeginInvoke(d, new object[] { text }); }
+                catch (InvalidOperationException) { }
             }
             else
             {

@@ -94,7 +94,7 @@ namespace FennoZa
             if (form.Info_label.InvokeRequired)
             {
                 SetMyipCallback d = new SetMyipCallback(myipDisplay);
-                form.Invoke(d, new object[] { text });
+                form.Info_label.Invoke(d, new object[] { text });
             }
             else
             {

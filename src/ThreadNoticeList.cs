@@ -80,7 +80,7 @@ namespace FennoZa
             if (form.notice_richTextBox.InvokeRequired)
             {
                 SetNoticeCallback d = new SetNoticeCallback(noticeDisplay);
-                form.Invoke(d, new object[] { text });
+                form.notice_richTextBox.Invoke(d, new object[] { text });
             }
             else
             {

@@ -107,7 +107,7 @@ namespace FennoZa
             if (form.limit_label.InvokeRequired)
             {
                 SetLimitCallback d = new SetLimitCallback(LimitDisplay);
-                form.Invoke(d, new object[] { arr_tmp });
+                form.limit_label.Invoke(d, new object[] { arr_tmp });
             }
             else
             {

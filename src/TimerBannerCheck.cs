@@ -36,7 +36,7 @@ namespace FennoZa
             if (form.banner_webBrowser.InvokeRequired)
             {
                 SetBannerCallback d = new SetBannerCallback(BannerDisplay);
-                form.Invoke(d);
+                form.banner_webBrowser.Invoke(d);
             }
             else
             {

@@ -52,58 +52,59 @@ namespace ProxyServer
             thread.Start();
         }
 
-        public void Stop()
+        private void acceptThread()
         {
-            listener.Stop();
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                Thread thread = new Thread(() => handle(client));
+                thread.IsBackground = true;
+                thread.Start();
+            }
         }
 
-        private void acceptThread()
+        /// <summary>Answers the requests of one connection, which the client keeps open.</summary>
+        private void handle(TcpClient client)
         {
             try
             {
-                while (true)
-                {
-                    TcpClient client = listener.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(state => handle(client));
-                }
+                serve(client);
             }
-            catch (SocketException)
+            catch (IOException)
             {
-                // Stop() ends the listener.
-            }
-            catch (ObjectDisposedException)
-            {
+                // The client hung up.
             }
         }
 
-        private void handle(TcpClient client)
+        private void serve(TcpClient client)
         {
             using (client)
             using (NetworkStream stream = client.GetStream())
             {
                 StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-                string requestLine = reader.ReadLine();
-                string header;
-                do
+                string requestLine;
+                while ((requestLine = reader.ReadLine()) != null)
                 {
-                    header = reader.ReadLine();
-                } while (!string.IsNullOrEmpty(header));
-                if (requestLine == null) return;
+                    string header;
+                    do
+                    {
+                        header = reader.ReadLine();
+                    } while (!string.IsNullOrEmpty(header));
 
-                // Behind http_proxy the target is the absolute URL, otherwise a path.
-                Uri url = new Uri(new Uri("http://127.0.0.1/"), requestLine.Split(' ')[1]);
-                string caller = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
-                string contentType = "text/plain";
-                string body = answer(url.AbsolutePath, parseQuery(url.Query), caller, ref contentType);
+                    // Behind http_proxy the target is the absolute URL, otherwise a path.
+                    Uri url = new Uri(new Uri("http://127.0.0.1/"), requestLine.Split(' ')[1]);
+                    string caller = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
+                    string contentType = "text/plain";
+                    string body = answer(url.AbsolutePath, parseQuery(url.Query), caller, ref contentType);
 
-                byte[] content = Encoding.UTF8.GetBytes(body ?? "Not Found");
-                string head = "HTTP/1.1 " + (body == null ? "404 Not Found" : "200 OK") + "\r\n"
-                            + "Content-Type: " + contentType + "; charset=utf-8\r\n"
-                            + "Content-Length: " + content.Length + "\r\n"
-                            + "Connection: close\r\n\r\n";
-                byte[] headBytes = Encoding.ASCII.GetBytes(head);
-                stream.Write(headBytes, 0, headBytes.Length);
-                stream.Write(content, 0, content.Length);
+                    byte[] content = Encoding.UTF8.GetBytes(body ?? "Not Found");
+                    string head = "HTTP/1.1 " + (body == null ? "404 Not Found" : "200 OK") + "\r\n"
+                                + "Content-Type: " + contentType + "; charset=utf-8\r\n"
+                                + "Content-Length: " + content.Length + "\r\n\r\n";
+                    byte[] headBytes = Encoding.ASCII.GetBytes(head);
+                    stream.Write(headBytes, 0, headBytes.Length);
+                    stream.Write(content, 0, content.Length);
+                }
             }
         }
 

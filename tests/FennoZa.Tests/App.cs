@@ -143,6 +143,9 @@ namespace FennoZa.Tests
                 Ui(() => main.Close());
             }
             WaitUntil(() => !OpenForms().OfType<MainForm>().Any());
+            // Closing signs out twice, each from a thread of its own that reads config.auth_key:
+            // they must be done before the next test signs in again.
+            Thread.Sleep(500);
             foreach (LogInForm login in OpenForms().OfType<LogInForm>())
             {
                 Ui(() => login.Dispose());

@@ -302,13 +302,15 @@ namespace FennoZa.Tests
 
             // With no window manager under Xvfb nothing reports the window minimized back, so this
             // reads the state the form was given.
-            App.Ui(() =>
+            foreach (Form form in new Form[] { login, main })
             {
-                App.Raise(App.Get<Control>(main, "btn_main_minimized"), "OnMouseClick", App.Left());
-                App.Raise(App.Get<Control>(login, "MIN_btn"), "OnMouseClick", App.Left());
-            });
-            Assert.Equal(FormWindowState.Minimized, App.Get<FormWindowState>(main, "window_state"));
-            Assert.Equal(FormWindowState.Minimized, App.Get<FormWindowState>(login, "window_state"));
+                Control button = App.Get<Control>(form, form == login ? "MIN_btn" : "btn_main_minimized");
+                Assert.Equal(FormWindowState.Minimized, App.Ui(() =>
+                {
+                    App.Raise(button, "OnMouseClick", App.Left());
+                    return App.Get<FormWindowState>(form, "window_state");
+                }));
+            }
         }
 
         [Fact]

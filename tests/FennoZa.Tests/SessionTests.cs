@@ -42,6 +42,7 @@ namespace FennoZa.Tests
             LogInForm login = App.Start();
             App.Post(() => login.LogIn_btn.PerformClick());
             Assert.Equal("아이디와 비번을 입력해주세요.", App.Answer("Ok"));
+            App.WaitUntil(() => login.LogIn_btn.Enabled);
 
             App.Ui(() =>
             {
