@@ -152,6 +152,12 @@ namespace FennoZa.Tests
             }
         }
 
+        /// <summary>A list's rows as "ip:port".</summary>
+        public static string[] Rows(ListView list)
+        {
+            return Ui(() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[1].Text).ToArray());
+        }
+
         public static T Get<T>(object o, string field)
         {
             for (Type type = o.GetType(); ; type = type.BaseType)

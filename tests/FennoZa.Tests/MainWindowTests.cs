@@ -40,11 +40,6 @@ namespace FennoZa.Tests
             App.Ui(() => App.Get<TabControl>(main, "main_tabControl").SelectedIndex = index);
         }
 
-        private string[] Rows(ListView list)
-        {
-            return App.Ui(() => SessionTests.Rows(list));
-        }
-
         /// <summary>Edits a data file of the stand-in for one test.</summary>
         private static void WithData(string file, string text, Action action)
         {
@@ -112,16 +107,16 @@ namespace FennoZa.Tests
             WithData("free.txt", "203.0.113.50 8888\n203.0.113.51 9999\n203.0.113.52 80\n", () =>
             {
                 Click("btn_free_refresh");
-                App.WaitUntil(() => SessionTests.Rows(free).Contains("203.0.113.50:8888"));
+                App.WaitUntil(() => App.Rows(free).Contains("203.0.113.50:8888"));
             });
-            string[] rows = Rows(free);
+            string[] rows = App.Rows(free);
             Assert.Equal(3, rows.Length);
             Tab(1);
             config.connected_ip = "203.0.113.51";
 
             Click("btn_freeRandom");
 
-            Assert.Equal(rows.OrderBy(r => r), Rows(free).OrderBy(r => r));
+            Assert.Equal(rows.OrderBy(r => r), App.Rows(free).OrderBy(r => r));
             App.Ui(() =>
             {
                 ListViewItem connected = free.Items.Cast<ListViewItem>().Single(i => i.Text == "203.0.113.51");
@@ -133,7 +128,7 @@ namespace FennoZa.Tests
         [Fact]
         public void Double_click_on_a_free_row_switches_the_system_proxy_to_it()
         {
-            string row = Rows(free)[1];
+            string row = App.Rows(free)[1];
             App.ProxyEnable(0);
             Tab(1);
 
@@ -166,7 +161,7 @@ namespace FennoZa.Tests
         public void Save_writes_a_title_line_and_an_ip_port_line_a_row()
         {
             string path = Path.Combine(App.DataDir, "free-list.txt");
-            string[] rows = Rows(free);
+            string[] rows = App.Rows(free);
             Tab(1);
 
             App.Post(() => App.Raise(Control("btn_freeSave"), "OnMouseClick", App.Left()));
@@ -182,7 +177,7 @@ namespace FennoZa.Tests
         [Fact]
         public void Ctrl_C_copies_the_selected_rows()
         {
-            string[] rows = Rows(free);
+            string[] rows = App.Rows(free);
             Tab(1);
 
             string copied = App.Ui(() =>
@@ -199,7 +194,7 @@ namespace FennoZa.Tests
         [Fact]
         public void Paid_list_refuses_every_action_before_payment()
         {
-            string[] rows = Rows(main.proxy_listView);
+            string[] rows = App.Rows(main.proxy_listView);
             Tab(2);
             App.Ui(() => Clipboard.SetText("before"));
 
@@ -222,7 +217,7 @@ namespace FennoZa.Tests
             {
                 Click("btn_paid_refresh");
                 Thread.Sleep(1000);
-                Assert.Equal(rows, Rows(main.proxy_listView));
+                Assert.Equal(rows, App.Rows(main.proxy_listView));
             });
         }
 
@@ -238,12 +233,12 @@ namespace FennoZa.Tests
                 App.Raise(main.proxy_listView, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.C));
                 return Clipboard.GetText();
             });
-            Assert.Equal(Rows(main.proxy_listView)[0] + Environment.NewLine, copied);
+            Assert.Equal(App.Rows(main.proxy_listView)[0] + Environment.NewLine, copied);
 
             WithData("paid.txt", "198.51.100.99 1\n", () =>
             {
                 Click("btn_paid_refresh");
-                App.WaitUntil(() => SessionTests.Rows(main.proxy_listView).SequenceEqual(new[] { "198.51.100.99:1" }));
+                App.WaitUntil(() => App.Rows(main.proxy_listView).SequenceEqual(new[] { "198.51.100.99:1" }));
             });
         }
 

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,7 +38,7 @@ namespace FennoZa.Tests
         }
 
         [Fact]
-        public void Sign_in_refuses_an_empty_field_and_a_wrong_password()
+        public void Sign_in_refuses_an_empty_field_a_wrong_password_and_no_server()
         {
             LogInForm login = App.Start();
             App.Post(() => login.LogIn_btn.PerformClick());
@@ -54,6 +55,20 @@ namespace FennoZa.Tests
             Assert.StartsWith("인증에 실패하였습니다.", App.Answer("Ok"));
             App.WaitUntil(() => login.LogIn_btn.Enabled);
             Assert.Empty(App.OpenForms().OfType<MainForm>());
+
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
+            closed.Stop();
+            try
+            {
+                App.Ui(() => login.LogIn_btn.PerformClick());
+                Assert.Equal("서버접근 실패... 인터넷이 되는지 확인바랍니다.(로그인)", App.Answer("Ok"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", App.Server.Port);
+            }
         }
 
         [Fact]
@@ -84,27 +99,24 @@ namespace FennoZa.Tests
                 Assert.Equal("결제후 사용가능합니다.", main.limit_label.Text);
                 Assert.Equal("현재아이피는 127.0.0.1 입니다.", main.Info_label.Text);
                 Assert.Equal(File.ReadAllText(Path.Combine(App.DataDir, "notices.txt")).Replace("\n", System.Environment.NewLine), main.notice_richTextBox.Text);
-                Assert.Equal(new[] { "198.51.100.20:8080", "198.51.100.21:3128", "198.51.100.22:8000" }, Rows(main.proxy_listView).OrderBy(r => r));
-                Assert.Equal(4, Rows(App.Get<ListView>(main, "free_listView")).Count(r => r.StartsWith("203.0.113.")));
+                Assert.Equal(new[] { "198.51.100.20:8080", "198.51.100.21:3128", "198.51.100.22:8000" }, App.Rows(main.proxy_listView).OrderBy(r => r));
+                Assert.Equal(4, App.Rows(App.Get<ListView>(main, "free_listView")).Count(r => r.StartsWith("203.0.113.")));
             });
         }
 
-        public static string[] Rows(ListView list)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[1].Text).ToArray();
-        }
-
         [Fact]
-        public void Sign_out_ends_the_session_and_shows_the_login_again()
+        public void Sign_out_ends_the_session_switches_the_proxy_off_and_shows_the_login()
         {
             LogInForm login = App.Start();
             MainForm main = App.SignIn(login);
             string key = config.auth_key;
+            App.ProxyEnable(1);
 
             App.Ui(() => main.LogOUT());
 
             App.WaitUntil(() => main.IsDisposed && login.Visible);
             Assert.Equal("FALSE", Call("api_login_chk.php?id=" + App.Id + "&auth_flag=" + key));
+            Assert.Equal(0, App.InternetSetting("ProxyEnable"));
         }
 
         [Fact]
