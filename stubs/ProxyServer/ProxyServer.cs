@@ -1,7 +1,7 @@
 // Stand-in for the proxy service's own HTTP server (config.admin_url), which can't be had here.
 // It listens on 127.0.0.1 only and answers the calls that FennoZa makes, from the plain text files
 // beside it: accounts.txt ("id password" a line), free.txt and paid.txt ("ip port" a line) and
-// notices.txt. Its billing check always answers unpaid.
+// notices.txt. Its billing check always answers unpaid, and the banner (an ad service) is a plain page.
 using System;
 using System.Collections.Generic;
 using System.IO;
