@@ -24,9 +24,7 @@ namespace FennoZa
             functions.setTitleHidden(this);
 
             // 프로그램 버전 조회
-            FileVersionInfo myFI = FileVersionInfo.GetVersionInfo("FennoZa.exe");
-            // The relative file name is resolved against the current working directory, so the
-            // program must be started from its own folder.
+            FileVersionInfo myFI = FileVersionInfo.GetVersionInfo(typeof(LogInForm).Assembly.Location);
             config.FileVersion = myFI.FileVersion.ToString();
         }
 
@@ -178,6 +176,7 @@ namespace FennoZa
 
             //프락시 off
             reg.SetValue("ProxyEnable", "0", RegistryValueKind.DWord);
+            reg.Close();
 
             const int INTERNET_OPTION_SETTINGS_CHANGED = 39;
             const int INTERNET_OPTION_REFRESH = 37;

@@ -282,7 +282,7 @@ namespace FennoZa
         {
             // If config.connected_ip already equals config.remote_ip, the handler returns before
             // the duplicate check and before any button is disabled.
-            if (config.connected_ip.Equals(config.remote_ip)) return;
+            if (config.connected_ip == config.remote_ip) return;
 
             if (functions.isDuplicateExecuteCheck()) return;
             this.id_label.Focus();
@@ -581,6 +581,7 @@ namespace FennoZa
                 regkey.SetValue("ProxyServer", ip_value + ":" + port, RegistryValueKind.String);
                 // The string is stored as a DWORD with the value 1, which turns the proxy on.
                 regkey.SetValue("ProxyEnable", "00000001", RegistryValueKind.DWord);
+                regkey.Close();
 
                 //4-Opt값을 넣는다.
                 const uint INTERNET_OPTION_REFRESH = 37;

@@ -25,7 +25,7 @@ namespace FennoZa
 
         private void logoutThread()
         {
-            string URL = config.admin_url + "proxy/api_logout.php?id=" + config.web_id + "&auth_flag=" + config.auth_key + "&remote_ip=" + config.remote_ip + "&rnd=" + functions.getRnd();
+            string URL = config.admin_url + "proxy/api_logout.php?id=" + Uri.EscapeDataString(config.web_id) + "&auth_flag=" + config.auth_key + "&remote_ip=" + config.remote_ip + "&rnd=" + functions.getRnd();
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
             try
             {
@@ -36,7 +36,7 @@ namespace FennoZa
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
                             string mgs = reader.ReadLine();
-                            if (mgs.Equals("TRUE"))
+                            if ("TRUE".Equals(mgs))
                             {
                                 LogOutOK("logout ok!!!");
                             }

@@ -77,7 +77,7 @@ namespace FennoZa
             bool forceFlag = false;
 
             config.web_id = form.id_textBox.Text;
-            string URL = config.admin_url + "proxy/api_login.php?id=" + config.web_id + "&pwd=" + functions.getMd5Hash(form.pw_textBox.Text)
+            string URL = config.admin_url + "proxy/api_login.php?id=" + Uri.EscapeDataString(config.web_id) + "&pwd=" + functions.getMd5Hash(form.pw_textBox.Text)
                        + "&rnd=" + functions.getRnd() + "&PC_name=" + config.PC_name + "&ver=" + config.FileVersion;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
@@ -90,13 +90,13 @@ namespace FennoZa
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
                             string mgs = reader.ReadLine();
-                            if (mgs.Equals("TRUE"))
+                            if ("TRUE".Equals(mgs))
                             {
                                 config.remote_ip = reader.ReadLine();
                                 config.auth_key = reader.ReadLine();
                                 AuthOK("auth ok!!!");
                             }
-                            else if (mgs.Equals("DuplicateAccess"))
+                            else if ("DuplicateAccess".Equals(mgs))
                             {
                                 DialogResult result = MessageBox.Show("다른PC에서 연결이 되어있습니다.\n\n기존 연결을 끊고 연결하시겠습니까?","GIGA IP - 중복접속 경고", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                                 if (result == DialogResult.Yes)
@@ -132,6 +132,8 @@ namespace FennoZa
                 }
                 else
                 MessageBox.Show("서버접근 실패... 인터넷이 되는지 확인바랍니다.(로그인)");
+
+                AuthNO("auth not ok!!!");
             }
 
             if (forceFlag)
@@ -143,7 +145,7 @@ namespace FennoZa
 
         private void foreLogin()
         {
-            string URL = config.admin_url + "proxy/api_login.php?id=" + config.web_id + "&pwd=" + functions.getMd5Hash(form.pw_textBox.Text)
+            string URL = config.admin_url + "proxy/api_login.php?id=" + Uri.EscapeDataString(config.web_id) + "&pwd=" + functions.getMd5Hash(form.pw_textBox.Text)
                        + "&rnd=" + functions.getRnd() + "&PC_name=" + config.PC_name + "&ver=" + config.FileVersion + "&force=true";
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
@@ -156,7 +158,7 @@ namespace FennoZa
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
                             string mgs = reader.ReadLine();
-                            if (mgs.Equals("TRUE"))
+                            if ("TRUE".Equals(mgs))
                             {
                                 config.remote_ip = reader.ReadLine();
                                 config.auth_key = reader.ReadLine();

@@ -70,6 +70,7 @@ namespace FennoZa
                 catch (Exception e)
                 {
                     Console.WriteLine("getMyipThread() : " + e.Message);
+                    errFlag = 2;
                 }
 				Thread.Sleep(1000);
             }

@@ -22,7 +22,7 @@ namespace FennoZa
 
         private void getNoticeThread()
         {
-            string URL = config.admin_url + "proxy/api_notice.php?id=" + config.web_id
+            string URL = config.admin_url + "proxy/api_notice.php?id=" + Uri.EscapeDataString(config.web_id)
             + "&auth_flag=" + config.auth_key
             + "&remote_ip=" + config.remote_ip
             + "&rnd=" + functions.getRnd();
@@ -37,7 +37,7 @@ namespace FennoZa
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
                             string mgs = reader.ReadLine();
-                            if (mgs.Equals("TRUE"))
+                            if ("TRUE".Equals(mgs))
                             {
                                 string notice = "";
                                 while ((mgs = reader.ReadLine()) != null)

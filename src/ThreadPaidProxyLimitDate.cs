@@ -24,7 +24,7 @@ namespace FennoZa
         private void getLimitDateThread()
         {
             string url = config.admin_url + "proxy/api_contract_proxy.php?" +
-                "id=" + config.web_id
+                "id=" + Uri.EscapeDataString(config.web_id)
                 + "&auth_flag=" + config.auth_key
                 + "&remote_ip=" + config.remote_ip
                 + "&rnd=" + functions.getRnd();
@@ -41,7 +41,7 @@ namespace FennoZa
                         {
                             string resultVal = sr.ReadLine();
 
-                            if (resultVal.Equals("TRUE"))
+                            if ("TRUE".Equals(resultVal))
                             {
                                 while (sr.Peek() >= 0)
                                 {

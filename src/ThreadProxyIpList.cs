@@ -32,7 +32,7 @@ namespace FennoZa
             string[] subRecord;
             string strType;
 
-            string URL = config.admin_url + "proxy/api_iplist.php?id=" + config.web_id
+            string URL = config.admin_url + "proxy/api_iplist.php?id=" + Uri.EscapeDataString(config.web_id)
             + "&auth_flag=" + config.auth_key
             + "&remote_ip=" + config.remote_ip
             + "&rnd=" + functions.getRnd() + "&type=";
@@ -52,13 +52,14 @@ namespace FennoZa
                             List<string[]> strlist = new List<string[]>();
 
                             string mgs = reader.ReadLine();
-                            if (mgs.Equals("TRUE"))
+                            if ("TRUE".Equals(mgs))
                             {
                                 mgs = reader.ReadLine(); //length
-                                subRecord = mgs.Split(':');
-                                for (cnt = Convert.ToInt32(subRecord[1]), i = 0; i < cnt; i++)
+                                subRecord = (mgs ?? "").Split(':');
+                                // An unreadable length gives 0 rows; a shorter body gives the rows it has.
+                                int.TryParse(subRecord.Length > 1 ? subRecord[1] : null, out cnt);
+                                for (i = 0; i < cnt && (mgs = reader.ReadLine()) != null; i++)
                                 {
-                                    mgs = reader.ReadLine();
                                     subRecord = mgs.Split(':');
                                     strlist.Add(subRecord);
                                 }

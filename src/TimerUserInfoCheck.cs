@@ -32,7 +32,7 @@ namespace FennoZa
             for (int i = 0; i < 10; i++)
             {
                 string url = config.admin_url + "proxy/api_login_chk.php?" +
-                "id=" + config.web_id
+                "id=" + Uri.EscapeDataString(config.web_id)
                 + "&auth_flag=" + config.auth_key
                 + "&remote_ip=" + config.remote_ip
                 + "&rnd=" + functions.getRnd()

@@ -114,7 +114,8 @@ namespace ProxyServer
             foreach (string pair in query.TrimStart('?').Split('&'))
             {
                 int eq = pair.IndexOf('=');
-                if (eq > 0) values[pair.Substring(0, eq)] = Uri.UnescapeDataString(pair.Substring(eq + 1));
+                // As a web server decodes a query: '+' stands for a space.
+                if (eq > 0) values[pair.Substring(0, eq)] = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
             }
             return values;
         }

@@ -4,7 +4,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -26,8 +28,6 @@ namespace FennoZa.Tests
         static App()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            // LogInForm reads "FennoZa.exe" from the working folder.
-            Directory.SetCurrentDirectory(bin);
             DataDir = Path.Combine(Path.GetTempPath(), "FennoZa.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
             foreach (string file in Directory.GetFiles(bin, "*.txt"))
@@ -120,12 +120,12 @@ namespace FennoZa.Tests
             });
         }
 
-        public static MainForm SignIn(LogInForm login)
+        public static MainForm SignIn(LogInForm login, string id = Id, string password = Password)
         {
             Ui(() =>
             {
-                login.id_textBox.Text = Id;
-                login.pw_textBox.Text = Password;
+                login.id_textBox.Text = id;
+                login.pw_textBox.Text = password;
                 login.LogIn_btn.PerformClick();
             });
             MainForm main = WaitFor(() => OpenForms().OfType<MainForm>().FirstOrDefault());
@@ -133,6 +133,47 @@ namespace FennoZa.Tests
                 && main.notice_richTextBox.Text != "" && main.proxy_listView.Items.Count > 0
                 && Get<ListView>(main, "free_listView").Items.Count > 0);
             return main;
+        }
+
+        /// <summary>Runs the action while the program's server answers every request with this body.</summary>
+        public static void WithAnswer(string body, Action action)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        using (NetworkStream stream = client.GetStream())
+                        {
+                            StreamReader reader = new StreamReader(stream);
+                            while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                            byte[] answer = Encoding.UTF8.GetBytes("HTTP/1.1 200 OK\r\nConnection: close\r\nContent-Length: "
+                                + Encoding.UTF8.GetByteCount(body) + "\r\n\r\n" + body);
+                            stream.Write(answer, 0, answer.Length);
+                        }
+                    }
+                }
+                catch (Exception e) when (e is SocketException || e is InvalidOperationException)
+                {
+                    // Stopped, while or before accepting.
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Server.Port);
+                listener.Stop();
+            }
         }
 
         /// <summary>Closes what a test left open, the login window without its Application.Exit.</summary>

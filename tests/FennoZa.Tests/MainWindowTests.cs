@@ -88,6 +88,12 @@ namespace FennoZa.Tests
 
             Assert.Equal(0, App.InternetSetting("ProxyEnable"));
             App.WaitUntil(() => config.connected_ip == "127.0.0.1");
+
+            // Before the IP line has loaded, nothing is known of a proxy: reset.
+            App.ProxyEnable(1);
+            config.connected_ip = null;
+            Click("btn_freeReset");
+            Assert.Equal(0, App.InternetSetting("ProxyEnable"));
         }
 
         [Fact]
@@ -98,6 +104,12 @@ namespace FennoZa.Tests
                 Click("btn_notice_refresh");
 
                 App.WaitUntil(() => main.notice_richTextBox.Text == "새 공지" + Environment.NewLine);
+            });
+
+            App.WithAnswer("", () =>
+            {
+                Click("btn_notice_refresh");
+                Assert.Equal("공지사항 접속 : FALSE", App.Answer("Ok"));
             });
         }
 
@@ -122,6 +134,23 @@ namespace FennoZa.Tests
                 ListViewItem connected = free.Items.Cast<ListViewItem>().Single(i => i.Text == "203.0.113.51");
                 Assert.Equal(0, connected.ImageIndex);
                 Assert.Equal(new[] { connected }, free.SelectedItems.Cast<ListViewItem>());
+            });
+
+            // A body shorter than its length line gives the rows it has; an unreadable length none.
+            App.WithAnswer("TRUE\nlength:3\n203.0.113.60:80\n", () =>
+            {
+                Click("btn_free_refresh");
+                App.WaitUntil(() => App.Rows(free).SequenceEqual(new[] { "203.0.113.60:80" }));
+            });
+            App.WithAnswer("TRUE\nlength\n203.0.113.60:80\n", () =>
+            {
+                Click("btn_free_refresh");
+                App.WaitUntil(() => App.Rows(free).Length == 0);
+            });
+            App.WithAnswer("", () =>
+            {
+                Click("btn_free_refresh");
+                Assert.Equal("무료리스트 접속 : FALSE", App.Answer("Ok"));
             });
         }
 
@@ -239,6 +268,16 @@ namespace FennoZa.Tests
             {
                 Click("btn_paid_refresh");
                 App.WaitUntil(() => App.Rows(main.proxy_listView).SequenceEqual(new[] { "198.51.100.99:1" }));
+            });
+            // The refresh read the stand-in's contract again: unpaid.
+            App.WaitUntil(() => main.expiry_date == 2);
+            main.expiry_date = 1;
+
+            App.WithAnswer("", () =>
+            {
+                Click("btn_paid_refresh");
+                Assert.Equal(new[] { "만료일 접속 : FALSE", "유료리스트 접속 : FALSE" },
+                    new[] { App.Answer("Ok"), App.Answer("Ok") }.OrderBy(m => m, StringComparer.Ordinal));
             });
         }
 

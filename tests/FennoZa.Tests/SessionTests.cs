@@ -29,11 +29,12 @@ namespace FennoZa.Tests
         [Fact]
         public void Sign_in_opens_the_main_window_and_hides_the_login()
         {
+            File.AppendAllText(Path.Combine(App.DataDir, "accounts.txt"), "\nkim+proxy@mail.example pass1234\n");
             LogInForm login = App.Start();
 
-            MainForm main = App.SignIn(login);
+            MainForm main = App.SignIn(login, "kim+proxy@mail.example", "pass1234");
 
-            Assert.Equal(App.Id + "님 접속하셨습니다.", App.Ui(() => App.Get<Label>(main, "id_label").Text));
+            Assert.Equal("kim+proxy@mail.example님 접속하셨습니다.", App.Ui(() => App.Get<Label>(main, "id_label").Text));
             Assert.False(App.Ui(() => login.Visible));
         }
 
@@ -56,6 +57,13 @@ namespace FennoZa.Tests
             App.WaitUntil(() => login.LogIn_btn.Enabled);
             Assert.Empty(App.OpenForms().OfType<MainForm>());
 
+            App.WithAnswer("", () =>
+            {
+                App.Ui(() => login.LogIn_btn.PerformClick());
+                Assert.StartsWith("인증에 실패하였습니다.", App.Answer("Ok"));
+            });
+            App.WaitUntil(() => login.LogIn_btn.Enabled);
+
             TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
             closed.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
@@ -64,6 +72,7 @@ namespace FennoZa.Tests
             {
                 App.Ui(() => login.LogIn_btn.PerformClick());
                 Assert.Equal("서버접근 실패... 인터넷이 되는지 확인바랍니다.(로그인)", App.Answer("Ok"));
+                App.WaitUntil(() => login.LogIn_btn.Enabled);
             }
             finally
             {
@@ -110,6 +119,12 @@ namespace FennoZa.Tests
             LogInForm login = App.Start();
             MainForm main = App.SignIn(login);
             string key = config.auth_key;
+            App.WithAnswer("", () =>
+            {
+                App.Ui(() => main.LogOUT());
+                Assert.Equal("로그아웃 접속 : FALSE", App.Answer("Ok"));
+            });
+            Assert.False(App.Ui(() => main.IsDisposed));
             App.ProxyEnable(1);
 
             App.Ui(() => main.LogOUT());

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,6 +11,8 @@ namespace FennoZa.Tests
         public void Start_switches_the_proxy_off_and_reads_the_version()
         {
             App.ProxyEnable(1);
+            // As from a shortcut that starts it in another folder.
+            Directory.SetCurrentDirectory(Path.GetTempPath());
 
             App.Start();
 
