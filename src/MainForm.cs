@@ -32,11 +32,12 @@ namespace FennoZa
         private TimerUserInfoCheck tUserInfoCheck;
         private TimerBannerCheck tBanner;
         /// <summary>
+        /// The paid contract's state as the server sends it: 0 expired, 1 in force, 2 not paid yet.
         /// Only the value 1 unlocks paid-list actions. The double-click handler has messages for 0
         /// and 2. The starting value 777 is not 1, so paid actions stay blocked until another value
         /// is assigned.
         /// </summary>
-        public int expiry_date = 777;
+        public int contract_state = 777;
 
         public MainForm()
         {
@@ -214,7 +215,7 @@ namespace FennoZa
                 Print_IpList("free");
                 this.btn_free_refresh.Enabled = true;
             }
-            else if (sender == this.btn_paid_refresh && this.expiry_date == 1)
+            else if (sender == this.btn_paid_refresh && this.contract_state == 1)
             {
                 this.btn_paid_refresh.Enabled = false;
                 Print_IpList("paid");
@@ -423,7 +424,7 @@ namespace FennoZa
             {
                 // A click here always comes from the paid button, so the expiry check applies only
                 // to the paid list.
-                if (this.expiry_date != 1)
+                if (this.contract_state != 1)
                 {
                     MessageBox.Show("계약이 만료되었습니다.");
                     return;
@@ -496,7 +497,7 @@ namespace FennoZa
 
             if (sender == this.btn_paidSave)
             {
-                if (this.expiry_date != 1)
+                if (this.contract_state != 1)
                 {
                     MessageBox.Show("유료 프록시 사용가능한 고객만 저장할 수 있습니다.");
                     return;
@@ -552,15 +553,15 @@ namespace FennoZa
                     list = proxy_listView;
                     // An expired (0) or unsubscribed (2) account sees a message. Any other value
                     // except 1 returns silently.
-                    if (expiry_date == 0)
+                    if (contract_state == 0)
                     {
                         this.Info_label.Text = "만료일이 지난 고객은 선택할 수 없습니다." + Environment.NewLine + "결제를 해주세요.";
                     }
-                    else if (expiry_date == 2)
+                    else if (contract_state == 2)
                     {
                         this.Info_label.Text = "서비스 신청을 안한 고객은 선택할 수 없습니다." + Environment.NewLine + "결제를 해주세요.";
                     }
-                    if (expiry_date != 1) return;
+                    if (contract_state != 1) return;
                 }
                 else return;
             }
@@ -620,9 +621,9 @@ namespace FennoZa
 
                 if (sender == this.proxy_listView)
                 {
-                    // Copying from the paid list needs expiry_date == 1. Otherwise the keypress is
+                    // Copying from the paid list needs contract_state == 1. Otherwise the keypress is
                     // ignored, with no message.
-                    if (this.expiry_date == 1)
+                    if (this.contract_state == 1)
                     {
                         CopySelectedValuesToClipboard("proxy");
                     }

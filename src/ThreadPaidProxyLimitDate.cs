@@ -53,17 +53,17 @@ namespace FennoZa
                                         if (arr_tmp[2].Equals("0"))
                                         {
                                             // 기간만료
-                                            form.expiry_date = 0;
+                                            form.contract_state = 0;
                                         }
                                         else if (arr_tmp[2].Equals("1"))
                                         {
                                             // 정상
-                                            form.expiry_date = 1;
+                                            form.contract_state = 1;
                                         }
                                         else if (arr_tmp[2].Equals("2"))
                                         {
                                             // 결제전
-                                            form.expiry_date = 2;
+                                            form.contract_state = 2;
                                         }
                                     }
 

@@ -254,7 +254,7 @@ namespace FennoZa.Tests
         public void Paid_list_copy_and_refresh_work_under_a_contract()
         {
             Tab(2);
-            main.expiry_date = 1;
+            main.contract_state = 1;
 
             string copied = App.Ui(() =>
             {
@@ -270,8 +270,8 @@ namespace FennoZa.Tests
                 App.WaitUntil(() => App.Rows(main.proxy_listView).SequenceEqual(new[] { "198.51.100.99:1" }));
             });
             // The refresh read the stand-in's contract again: unpaid.
-            App.WaitUntil(() => main.expiry_date == 2);
-            main.expiry_date = 1;
+            App.WaitUntil(() => main.contract_state == 2);
+            main.contract_state = 1;
 
             App.WithAnswer("", () =>
             {
