@@ -322,7 +322,7 @@ namespace FennoZa
             this.free_listView.SmallImageList = this.wifi_imageList;
             this.free_listView.TabIndex = 0;
             this.free_listView.UseCompatibleStateImageBehavior = false;
-            this.free_listView.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ListViewColumsWidthFixed);
+            this.free_listView.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ListViewColumnsWidthFixed);
             this.free_listView.KeyUp += new System.Windows.Forms.KeyEventHandler(this.proxyClipBoardCopy);
             this.free_listView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.MouseDoubleClick_IPaddrSelected);
             // 
@@ -411,7 +411,7 @@ namespace FennoZa
             this.proxy_listView.SmallImageList = this.wifi_imageList;
             this.proxy_listView.TabIndex = 1;
             this.proxy_listView.UseCompatibleStateImageBehavior = false;
-            this.proxy_listView.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ListViewColumsWidthFixed);
+            this.proxy_listView.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ListViewColumnsWidthFixed);
             this.proxy_listView.KeyUp += new System.Windows.Forms.KeyEventHandler(this.proxyClipBoardCopy);
             this.proxy_listView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.MouseDoubleClick_IPaddrSelected);
             // 

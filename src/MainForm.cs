@@ -660,7 +660,7 @@ namespace FennoZa
         /// Cancelling the change and restoring the current width stops users from resizing the
         /// columns.
         /// </summary>
-        private void ListViewColumsWidthFixed(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e)
+        private void ListViewColumnsWidthFixed(object sender, System.Windows.Forms.ColumnWidthChangingEventArgs e)
         {
             ListView list = sender == this.free_listView ? this.free_listView : this.proxy_listView;
             e.Cancel = true;

@@ -35,8 +35,8 @@ namespace FennoZa
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            string mgs = reader.ReadLine();
-                            if ("TRUE".Equals(mgs))
+                            string msg = reader.ReadLine();
+                            if ("TRUE".Equals(msg))
                             {
                                 LogOutOK("logout ok!!!");
                             }

@@ -89,14 +89,14 @@ namespace FennoZa
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            string mgs = reader.ReadLine();
-                            if ("TRUE".Equals(mgs))
+                            string msg = reader.ReadLine();
+                            if ("TRUE".Equals(msg))
                             {
                                 config.remote_ip = reader.ReadLine();
                                 config.auth_key = reader.ReadLine();
                                 AuthOK("auth ok!!!");
                             }
-                            else if ("DuplicateAccess".Equals(mgs))
+                            else if ("DuplicateAccess".Equals(msg))
                             {
                                 DialogResult result = MessageBox.Show("다른PC에서 연결이 되어있습니다.\n\n기존 연결을 끊고 연결하시겠습니까?","GIGA IP - 중복접속 경고", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                                 if (result == DialogResult.Yes)
@@ -138,12 +138,12 @@ namespace FennoZa
 
             if (forceFlag)
             {
-                foreLogin();
+                forceLogin();
             }
         }
 
 
-        private void foreLogin()
+        private void forceLogin()
         {
             string URL = config.admin_url + "proxy/api_login.php?id=" + Uri.EscapeDataString(config.web_id) + "&pwd=" + functions.getMd5Hash(form.pw_textBox.Text)
                        + "&rnd=" + functions.getRnd() + "&PC_name=" + config.PC_name + "&ver=" + config.FileVersion + "&force=true";
@@ -157,8 +157,8 @@ namespace FennoZa
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            string mgs = reader.ReadLine();
-                            if ("TRUE".Equals(mgs))
+                            string msg = reader.ReadLine();
+                            if ("TRUE".Equals(msg))
                             {
                                 config.remote_ip = reader.ReadLine();
                                 config.auth_key = reader.ReadLine();

@@ -31,7 +31,7 @@ namespace FennoZa
             for (int i = 0; i < 20; i++)
             {
                 string URL;
-                string mgs;
+                string msg;
                 
                 URL = config.admin_url + "proxy/api_myip.php?rnd=" + functions.getRnd();
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
@@ -43,13 +43,13 @@ namespace FennoZa
                         {
                             using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                             {
-                                mgs = reader.ReadLine();
-                                if (mgs.Equals("<html>"))
+                                msg = reader.ReadLine();
+                                if (msg.Equals("<html>"))
                                 {
                                     errFlag = 1;
-                                }else if (!mgs.Equals(""))
+                                }else if (!msg.Equals(""))
                                 {
-                                    myipDisplay(mgs);
+                                    myipDisplay(msg);
                                     errFlag = 0;
                                     break;
                                 }

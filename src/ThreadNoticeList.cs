@@ -36,13 +36,13 @@ namespace FennoZa
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            string mgs = reader.ReadLine();
-                            if ("TRUE".Equals(mgs))
+                            string msg = reader.ReadLine();
+                            if ("TRUE".Equals(msg))
                             {
                                 string notice = "";
-                                while ((mgs = reader.ReadLine()) != null)
+                                while ((msg = reader.ReadLine()) != null)
                                 {
-                                    notice += mgs + Environment.NewLine;
+                                    notice += msg + Environment.NewLine;
                                 }
                                 noticeDisplay(notice);
                             }

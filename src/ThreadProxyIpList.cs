@@ -51,16 +51,16 @@ namespace FennoZa
                         {
                             List<string[]> strlist = new List<string[]>();
 
-                            string mgs = reader.ReadLine();
-                            if ("TRUE".Equals(mgs))
+                            string msg = reader.ReadLine();
+                            if ("TRUE".Equals(msg))
                             {
-                                mgs = reader.ReadLine(); //length
-                                subRecord = (mgs ?? "").Split(':');
+                                msg = reader.ReadLine(); //length
+                                subRecord = (msg ?? "").Split(':');
                                 // An unreadable length gives 0 rows; a shorter body gives the rows it has.
                                 int.TryParse(subRecord.Length > 1 ? subRecord[1] : null, out cnt);
-                                for (i = 0; i < cnt && (mgs = reader.ReadLine()) != null; i++)
+                                for (i = 0; i < cnt && (msg = reader.ReadLine()) != null; i++)
                                 {
-                                    subRecord = mgs.Split(':');
+                                    subRecord = msg.Split(':');
                                     strlist.Add(subRecord);
                                 }
 

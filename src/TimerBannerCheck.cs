@@ -14,7 +14,7 @@ namespace FennoZa
             this.form = form;
 
             timer = new System.Timers.Timer();
-            timer.Interval = config.timerBannerInteval;
+            timer.Interval = config.timerBannerInterval;
             timer.Elapsed += BannerCheck;
             BannerDisplay();
             timer.Start();

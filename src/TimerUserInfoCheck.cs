@@ -16,7 +16,7 @@ namespace FennoZa
             this.form = form;
 
             timer = new System.Timers.Timer();
-            timer.Interval = config.timerUserInfoChekInteval;
+            timer.Interval = config.timerUserInfoCheckInterval;
             timer.Elapsed += UserInfoCheck;
             timer.Start();
         }

@@ -137,8 +137,8 @@ namespace FennoZa.Tests
         [Fact]
         public void Session_check_signs_out_when_another_pc_took_the_session()
         {
-            int interval = config.timerUserInfoChekInteval;
-            config.timerUserInfoChekInteval = 500;
+            int interval = config.timerUserInfoCheckInterval;
+            config.timerUserInfoCheckInterval = 500;
             try
             {
                 LogInForm login = App.Start();
@@ -152,7 +152,7 @@ namespace FennoZa.Tests
             }
             finally
             {
-                config.timerUserInfoChekInteval = interval;
+                config.timerUserInfoCheckInterval = interval;
             }
         }
     }
