@@ -481,10 +481,10 @@ namespace FennoZa
 
                 // FileMode.Create truncates an existing file, so a saved list replaces the old
                 // one.
-                FileStream Reader = new FileStream(Save.FileName, FileMode.Create, FileAccess.ReadWrite);
-                Reader.Seek(0, SeekOrigin.Begin);
-                Reader.Write(Contents, 0, Contents.Length);
-                Reader.Close();
+                FileStream Writer = new FileStream(Save.FileName, FileMode.Create, FileAccess.ReadWrite);
+                Writer.Seek(0, SeekOrigin.Begin);
+                Writer.Write(Contents, 0, Contents.Length);
+                Writer.Close();
 
                 MessageBox.Show(Save.FileName + "\n파일이 저장되었습니다.");
             }

@@ -46,28 +46,28 @@ namespace FennoZa
                                 while (sr.Peek() >= 0)
                                 {
                                     resultVal = sr.ReadLine();
-                                    string[] arr_tmp = resultVal.Split('#');
+                                    string[] fields = resultVal.Split('#');
 
-                                    if (arr_tmp[0].Equals("PAID"))
+                                    if (fields[0].Equals("PAID"))
                                     {
-                                        if (arr_tmp[2].Equals("0"))
+                                        if (fields[2].Equals("0"))
                                         {
                                             // 기간만료
                                             form.contract_state = 0;
                                         }
-                                        else if (arr_tmp[2].Equals("1"))
+                                        else if (fields[2].Equals("1"))
                                         {
                                             // 정상
                                             form.contract_state = 1;
                                         }
-                                        else if (arr_tmp[2].Equals("2"))
+                                        else if (fields[2].Equals("2"))
                                         {
                                             // 결제전
                                             form.contract_state = 2;
                                         }
                                     }
 
-                                    LimitDisplay(arr_tmp);
+                                    LimitDisplay(fields);
                                 }
                             }
                             else
@@ -102,20 +102,20 @@ namespace FennoZa
             }
         }
 
-        private void LimitDisplay(params string[] arr_tmp)
+        private void LimitDisplay(params string[] fields)
         {
             if (form.limit_label.InvokeRequired)
             {
                 SetLimitCallback d = new SetLimitCallback(LimitDisplay);
-                form.limit_label.Invoke(d, new object[] { arr_tmp });
+                form.limit_label.Invoke(d, new object[] { fields });
             }
             else
             {
                 //결제가능
-                if (arr_tmp[2].Equals("1"))
+                if (fields[2].Equals("1"))
                 {
                     form.limit_label.ForeColor = Color.FromArgb(49, 119, 210);
-                    form.limit_label.Text = "만료일 : " + arr_tmp[1];
+                    form.limit_label.Text = "만료일 : " + fields[1];
                     form.proxy_listView.BackColor = System.Drawing.Color.White;
                     form.ForeColor = Color.FromArgb(255, 255, 255);
                 }
@@ -124,10 +124,10 @@ namespace FennoZa
                     form.limit_label.Font = new Font("굴림", 8, FontStyle.Bold, GraphicsUnit.Point, ((byte)(129)));
                     form.limit_label.ForeColor = Color.FromArgb(255, 89, 7);
   
-                    if ((arr_tmp[2].Equals("0")))
+                    if ((fields[2].Equals("0")))
                     {
                         //만료
-                        form.limit_label.Text = "만료일:" + arr_tmp[1];
+                        form.limit_label.Text = "만료일:" + fields[1];
                     }
                     else
                     {
@@ -141,6 +141,6 @@ namespace FennoZa
             }
         }        
 
-        private delegate void SetLimitCallback(params string[] arr);
+        private delegate void SetLimitCallback(params string[] fields);
     }
 }
