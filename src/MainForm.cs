@@ -103,7 +103,7 @@ namespace FennoZa
 
         private void MainWindow_panel_MouseMove(object sender, MouseEventArgs e)
         {
-            if ((e.Button & (MouseButtons.Left)) == (MouseButtons.Left))
+            if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 Location = new Point(Left - (this.mousePoint.X - e.X), Top - (this.mousePoint.Y - e.Y));
             }
@@ -578,13 +578,13 @@ namespace FennoZa
             {
                 RegistryKey regkey = Registry.CurrentUser.CreateSubKey(
                     @"Software\Microsoft\Windows\CurrentVersion\Internet Settings", RegistryKeyPermissionCheck.Default);
-                //3-키 값을 수정한다.
+                //키 값을 수정한다.
                 regkey.SetValue("ProxyServer", ip_value + ":" + port, RegistryValueKind.String);
                 // The string is stored as a DWORD with the value 1, which turns the proxy on.
                 regkey.SetValue("ProxyEnable", "00000001", RegistryValueKind.DWord);
                 regkey.Close();
 
-                //4-Opt값을 넣는다.
+                //Opt값을 넣는다.
                 const uint INTERNET_OPTION_REFRESH = 37;
                 const uint INTERNET_OPTION_SETTINGS_CHANGED = 39;
                 // SETTINGS_CHANGED comes first so that REFRESH reloads the values just written.

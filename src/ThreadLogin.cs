@@ -44,11 +44,9 @@ namespace FennoZa
                         return;
                     }
                 }
-                {
-                    MainForm frm = new MainForm();
-                    frm.Show();
-                    frm.FormClosed += MainForm_FormClosed;
-                }
+                MainForm frm = new MainForm();
+                frm.Show();
+                frm.FormClosed += MainForm_FormClosed;
             }
         }
 

@@ -124,7 +124,7 @@ namespace FennoZa
                     form.limit_label.Font = new Font("굴림", 8, FontStyle.Bold, GraphicsUnit.Point, ((byte)(129)));
                     form.limit_label.ForeColor = Color.FromArgb(255, 89, 7);
   
-                    if ((fields[2].Equals("0")))
+                    if (fields[2].Equals("0"))
                     {
                         //만료
                         form.limit_label.Text = "만료일:" + fields[1];
